@@ -35,7 +35,7 @@ public class MainMenuController : MonoBehaviour
 
     public void Quick_Play()
     {
-
+        PlayerPrefs.SetInt("QucikBtn", 1);
 
         Application.LoadLevel("2");
     }

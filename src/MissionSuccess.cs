@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Runs each time this object is enabled in "seen1". It adds 500 money, records the finished
+/// Runs each time this object is enabled in "1". It adds 500 money, records the finished
 /// mission in "DoneMission" and advances "Mission" to the next one.
 /// </summary>
 public class MissionSuccess : MonoBehaviour
@@ -9,7 +9,7 @@ public class MissionSuccess : MonoBehaviour
     private void OnEnable()
     {
         // Enabling this object in any other scene pays nothing and changes no progress.
-        if(Application.loadedLevelName == "seen1")
+        if(Application.loadedLevelName == "1")
         {
             // The reward is added on every enable, so enabling the object twice pays 1000.
             PlayerPrefs.SetInt("Money",PlayerPrefs.GetInt("Money") + 500);

@@ -8,7 +8,7 @@ public class changescene : MonoBehaviour
     // Use this for initialization
     void Start() { }
 
-    void onclick()
+    public void onclick()
     {
         Application.LoadLevel("MainScreen");
     }

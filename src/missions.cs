@@ -19,61 +19,59 @@ public class missions : MonoBehaviour
 
     public void mission1()
     {
-        // This writes 0, which MissionManger matches to no mission. Button k stores k-1, so on
-        // arrival MissionManger starts the mission before it, at index k-2.
-        PlayerPrefs.SetInt("Mission", 0);
+        PlayerPrefs.SetInt("Mission", 1);
         Application.LoadLevel("seen1");
     }
 
     public void mission2()
     {
-        PlayerPrefs.SetInt("Mission", 1);
+        PlayerPrefs.SetInt("Mission", 2);
         Application.LoadLevel("seen1");
     }
 
     public void mission3()
     {
-        PlayerPrefs.SetInt("Mission", 2);
+        PlayerPrefs.SetInt("Mission", 3);
         Application.LoadLevel("seen1");
     }
 
     public void mission4()
     {
-        PlayerPrefs.SetInt("Mission", 3);
+        PlayerPrefs.SetInt("Mission", 4);
         Application.LoadLevel("seen1");
     }
 
     public void mission5()
     {
-        PlayerPrefs.SetInt("Mission", 4);
+        PlayerPrefs.SetInt("Mission", 5);
         Application.LoadLevel("seen1");
     }
 
     public void mission6()
     {
-        PlayerPrefs.SetInt("Mission", 5);
+        PlayerPrefs.SetInt("Mission", 6);
         Application.LoadLevel("seen1");
     }
 
     public void mission7()
     {
-        PlayerPrefs.SetInt("Mission", 6);
+        PlayerPrefs.SetInt("Mission", 7);
         Application.LoadLevel("seen1");
     }
 
     public void mission8()
     {
-        PlayerPrefs.SetInt("Mission", 7);
+        PlayerPrefs.SetInt("Mission", 8);
         Application.LoadLevel("seen1");
     }
     public void mission9()
     {
-        PlayerPrefs.SetInt("Mission", 8);
+        PlayerPrefs.SetInt("Mission", 9);
         Application.LoadLevel("seen1");
     }
     public void mission10()
     {
-        PlayerPrefs.SetInt("Mission", 9);
+        PlayerPrefs.SetInt("Mission", 10);
         Application.LoadLevel("seen1");
     }
 }
