@@ -56,7 +56,7 @@ Show("Store: gun 1 used");
 MainMenuController Menu() => root.GetComponent<MainMenuController>();
 store Shop() => Menu().Store.GetComponent<store>();
 MissionSelectionPanel Selection() => Menu().StroyMode.GetComponent<MissionSelectionPanel>();
-MissionSuccess Success() => Scenes.Watched.Last().GetComponent<MissionSuccess>();
+MissionSuccess Success() => GameObject.Find("MissionSuccessPanel").GetComponent<MissionSuccess>();
 
 void Press(Action button)
 {
