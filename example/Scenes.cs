@@ -12,7 +12,7 @@ public static class Scenes
     /// <summary>The panels and popups of the scene built last, printed by the example.</summary>
     public static GameObject[] Watched = new GameObject[0];
 
-    /// <summary>Builds the scene of that name and returns the object that holds its main script.</summary>
+    /// <summary>Builds "Layout", else the mission scene "1", and returns the object that holds its main script.</summary>
     public static GameObject Build(string level)
     {
         return level == "Layout" ? Layout().gameObject : Mission().gameObject;
