@@ -6,7 +6,7 @@ using UnityEngine;
 public class BackAnim : MonoBehaviour
 {
 
-    private bool toog;
+    private bool soundOff;
 
     // Use this for initialization
     void OnEnable()
@@ -49,9 +49,9 @@ public class BackAnim : MonoBehaviour
     /// </summary>
     public void SoundChnage()
     {
-        toog = !toog;
+        soundOff = !soundOff;
 
-        if (!toog)
+        if (!soundOff)
         {
             AudioListener.volume = 1;
 

@@ -25,10 +25,10 @@ public class gaming : MonoBehaviour
 	void Update()
 	{ 
 		// This searches the whole scene every frame.
-		int a = GameObject.FindGameObjectsWithTag ("enemy").Length;
+		int enemyCount = GameObject.FindGameObjectsWithTag ("enemy").Length;
 		    
-            Debug.Log("enemynumb" + a);
-            if (a == 0)
+            Debug.Log("enemynumb" + enemyCount);
+            if (enemyCount == 0)
             {
  
                 successpanel.SetActive(true);
