@@ -7,11 +7,11 @@ using UnityEngine.UI;
 /// </summary>
 public class store : MonoBehaviour
 {
+    public GameObject MissionPanel;
     /// <summary>
     /// UseButtonGuns and DiscriptionAndPrice are indexed by gun number minus one, so both need
     /// seven entries.
     /// </summary>
-    public GameObject MissionPanel;
     public GameObject[] UseButtonGuns;
     public GameObject[] DiscriptionAndPrice;
     public GameObject InsufficientBalancePopup;
