@@ -6,7 +6,7 @@ using Xunit;
 public class MenuTests : SceneTest
 {
     [Fact]
-    public void J1_MenuOpensWithBannerLoopAndTopBar()
+    public void MenuOpensWithBannerLoopAndTopBar()
     {
         PlayerPrefs.SetInt("Off_Hand", 1);
         PlayerPrefs.SetInt("QucikBtn", 1);
@@ -28,7 +28,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J2_EachPanelButtonShowsOnePanelWithAClickSound()
+    public void EachPanelButtonShowsOnePanelWithAClickSound()
     {
         var menu = Scenes.Layout();
         Engine.Run(0.1f);
@@ -45,7 +45,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J3_QuickPlayMarksQuickAndLoadsTwo()
+    public void QuickPlayMarksQuickAndLoadsTwo()
     {
         var menu = Scenes.Layout();
         Engine.Run(0.1f);
@@ -55,7 +55,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J4_EachLinkOpensItsOwnAddress()
+    public void EachLinkOpensItsOwnAddress()
     {
         var menu = Add<MainMenuController>();
         var back = menu.gameObject.AddComponent<BackAnim>();
@@ -68,7 +68,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J5_SoundToggleMutesThenRestores()
+    public void SoundToggleMutesThenRestores()
     {
         var back = Add<BackAnim>();
         back.SoundChnage();
@@ -78,7 +78,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J13_MissionButtonKStoresK()
+    public void MissionButtonKStoresK()
     {
         var buttons = Add<missions>();
         var presses = new Action[] { buttons.mission1, buttons.mission2, buttons.mission3, buttons.mission4, buttons.mission5,
@@ -92,7 +92,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J14_PanelSwitchersShowTheNamedPanel()
+    public void PanelSwitchersShowTheNamedPanel()
     {
         var menu = Add<palen>();
         var panels = new[] { "banner", "selection", "guide", "share", "credit", "option", "store" }.Select(n => new GameObject(n)).ToArray();
@@ -126,7 +126,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J15_SceneSwitchesLoadTheirScenes()
+    public void SceneSwitchesLoadTheirScenes()
     {
         var switcher = Add<SwitchSceen>();
         var back = switcher.gameObject.AddComponent<changescene>();

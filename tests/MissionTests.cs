@@ -12,7 +12,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J6_MissionSelectLightsStarsAndGatesLockedMissions()
+    public void MissionSelectLightsStarsAndGatesLockedMissions()
     {
         PlayerPrefs.SetInt("DoneMission", 2);
         PlayerPrefs.SetInt("MissionOneThreeStars", 2);
@@ -35,7 +35,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J7_MissionStartPlacesThePlayerAndTurnsOnTheMission()
+    public void MissionStartPlacesThePlayerAndTurnsOnTheMission()
     {
         PauseMenuScript.GameIsPaused = true;
         PlayerPrefs.SetInt("ZombieCount", 5);
@@ -66,7 +66,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J8_MissionOneStarsAndGirl()
+    public void MissionOneStarsAndGirl()
     {
         var cube = Play(1);
         Scenes.Touch("Star-Cube");
@@ -78,7 +78,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J8_MissionTwoBombThenBuildingThenCutScene()
+    public void MissionTwoBombThenBuildingThenCutScene()
     {
         var cube = Play(2);
         Scenes.Touch("Bomb_In_Ground");
@@ -92,7 +92,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J8_MissionThreeMapsInOrderThenInvenHidden()
+    public void MissionThreeMapsInOrderThenInvenHidden()
     {
         var cube = Play(3);
         foreach (var map in new[] { "1_Map", "2_Map", "3_Map", "4_Map" })
@@ -108,7 +108,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J8_MissionFourKeyDoorPoint()
+    public void MissionFourKeyDoorPoint()
     {
         var cube = Play(4);
         Scenes.Touch("KeyMissionFour");
@@ -124,7 +124,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J9_MissionSuccessPaysAndOpensTheNextMission()
+    public void MissionSuccessPaysAndOpensTheNextMission()
     {
         PlayerPrefs.SetInt("Mission", 4);
         PlayerPrefs.SetInt("Money", 100);
@@ -166,7 +166,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J11_PauseMenuFollowsTheMenuAndLoadsScenes()
+    public void PauseMenuFollowsTheMenuAndLoadsScenes()
     {
         var pause = Scenes.Make("Pause", false).AddComponent<PauseMenuScript>();
         pause.gameObject.SetActive(true);
@@ -182,7 +182,7 @@ public class MissionTests : SceneTest
     }
 
     [Fact]
-    public void J12_QuickPlaySucceedsOnlyOnceNoEnemyIsLeft()
+    public void QuickPlaySucceedsOnlyOnceNoEnemyIsLeft()
     {
         Time.timeScale = 0;
         var level = Add<gaming>();

@@ -4,7 +4,7 @@ using Xunit;
 public class ObjectTests : SceneTest
 {
     [Fact]
-    public void J16_SpinnersTurnSpeedDegreesASecond()
+    public void SpinnersTurnSpeedDegreesASecond()
     {
         var heli = Add<Roate_hELI>();
         var axid = Add<RotateAxid>();
@@ -17,7 +17,7 @@ public class ObjectTests : SceneTest
     }
 
     [Fact]
-    public void J17_SoundAndPickupRemoveThemselves()
+    public void SoundAndPickupRemoveThemselves()
     {
         var sound = Add<DestroySOund>("Sound");
         Engine.Run(1.9f);
@@ -33,7 +33,7 @@ public class ObjectTests : SceneTest
     }
 
     [Fact]
-    public void J18_HudHideTurnsOffActiveInvObjects()
+    public void HudHideTurnsOffActiveInvObjects()
     {
         var shown = new[] { new GameObject("Ammo") { tag = "inv" }, new GameObject("Map") { tag = "inv" } };
         var other = new GameObject("Sky");
@@ -42,7 +42,7 @@ public class ObjectTests : SceneTest
     }
 
     [Fact]
-    public void J19_EnergySpawnsACopyOfCubeHere()
+    public void EnergySpawnsACopyOfCubeHere()
     {
         var spawner = Add<power>();
         spawner.transform.position = new Vector3(1, 2, 3);
@@ -52,7 +52,7 @@ public class ObjectTests : SceneTest
     }
 
     [Fact]
-    public void J20_StartingZombiesActivatesZombies()
+    public void StartingZombiesActivatesZombies()
     {
         Instantiate_Zombies.ActiveZombies = false;
         Add<starting_zombies>();

@@ -14,7 +14,7 @@ public class StoreTests : SceneTest
     }
 
     [Fact]
-    public void J10_EachGunIsBoughtForItsPriceAndUsed()
+    public void EachGunIsBoughtForItsPriceAndUsed()
     {
         PlayerPrefs.SetInt("Money", 14001);
         var menu = Scenes.Layout();
